@@ -1,0 +1,3 @@
+public class ADConst {
+    public const string HINT_CODE_ID = "hint";
+}

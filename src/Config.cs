@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Config {
+    public static string channelId = "";
+
+    public static string GetChannelId() {
+        return channelId;
+    }
+}
