@@ -4,7 +4,7 @@ public class UIPanelBase : MonoBehaviour
 {
     void Start()
     {
-
+        CheckState();
     }
     void Update()
     {
