@@ -38,7 +38,7 @@ namespace UnityEngine
         {
             this.name = name;
             transform = AddComponent<Transform>();
-            lock (all) all.Add(this);
+            all.Add(this);
         }
 
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
@@ -78,7 +78,7 @@ namespace UnityEngine
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
-            lock (all) return all.Where(o => o.tag == tag && o.activeInHierarchy).ToArray();
+            return all.Where(o => o.tag == tag && o.activeInHierarchy).ToArray();
         }
     }
 
