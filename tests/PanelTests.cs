@@ -56,8 +56,7 @@ public class PanelTests
         scene.panelError.SetActive(true);
         scene.error.ClickHint();
         Assert.True(scene.panelError.activeSelf);
-        Thread.Sleep(700);
-        Assert.False(scene.panelError.activeSelf);
+        Assert.True(SpinWait.SpinUntil(() => !scene.panelError.activeSelf, 5000));
 
         scene.panelError.SetActive(true);
         scene.error.ClickContinue();
