@@ -11,10 +11,6 @@ public class ColorUtil {
             byte g = byte.Parse(hex.Substring(2, 2), NumberStyles.HexNumber);
             byte b = byte.Parse(hex.Substring(4, 2), NumberStyles.HexNumber);
             byte a = byte.Parse(hex.Substring(6, 2), NumberStyles.HexNumber);
-            float rr = r / 255f;
-            float bb = g / 255f;
-            float gg = b / 255f;
-            float aa = a / 255f;
-            return new Color(rr, bb, gg, aa);
+            return new Color(r / 255f, g / 255f, b / 255f, a / 255f);
     }
 }
