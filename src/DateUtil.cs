@@ -91,7 +91,7 @@ public class DateUtil {
     /// </summary>
     public static string GetNowMonthDay() {
         DateTime n = DateTime.Now;
-        return $"{n.Month}.{1}-{n.Month}.{DateTime.DaysInMonth(n.Year, n.Month)}";
+        return $"{n.Month}.1-{n.Month}.{DateTime.DaysInMonth(n.Year, n.Month)}";
     }
 
     /// <summary>
