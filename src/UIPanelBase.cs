@@ -58,10 +58,9 @@ public class UIPanelBase : MonoBehaviour
         var rectTransforms = gameObject.GetComponentsInChildren<RectTransform>();
         foreach (var rect in rectTransforms)
         {
-            Transform trans = rect;
-            CanvasRenderer canvasRender = trans.GetComponent<CanvasRenderer>();
-            Canvas canvas = trans.GetComponent<Canvas>();
-            Renderer renderer = trans.GetComponent<Renderer>();
+            CanvasRenderer canvasRender = rect.GetComponent<CanvasRenderer>();
+            Canvas canvas = rect.GetComponent<Canvas>();
+            Renderer renderer = rect.GetComponent<Renderer>();
         }
     }
     public void CloseUI()
